@@ -1,0 +1,9 @@
+namespace Plugin.App.Services
+{
+    /// <summary>
+    /// Общие константы плагина.
+    /// </summary>
+    public class GeneralConstantsService
+    {
+    }
+}
