@@ -16,8 +16,7 @@ namespace Plugin
     {
         protected override LoggerConfiguration GetLoggerConfiguration()
         {
-            var loggerConfiguration = new LoggerConfiguration();
-            return loggerConfiguration;
+            return new LoggerConfiguration();
         }
 
         public override ContainerBuilder PreBuild(ContainerBuilder builder, Assembly assembly)
